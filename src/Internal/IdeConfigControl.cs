@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using torneTec.SystemDesk.Components.IdeAdapter.Messages;
 using torneTec.SystemDesk.Components.IdeAdapter.Properties;
+using torneTec.SystemDesk.Components.PreferenceManager.ExportedTypes;
 using torneTec.SystemDesk.Core;
 
 namespace torneTec.SystemDesk.Components.IdeAdapter.Internal

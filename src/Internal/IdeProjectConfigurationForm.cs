@@ -610,6 +610,16 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
       }
       
       /// <summary>
+      /// Stores the IDE project configuration on the element; null clears it.
+      /// </summary>
+      /// <param name="element">The element that holds the configuration.</param>
+      /// <param name="config">The configuration to store.</param>
+      private void SetIdeProjectConfig(BaseElement element, IdeProjectConfig config)
+      {
+         element.IdeProjectConfigData = config;
+      }
+
+      /// <summary>
       /// Handles the Click event of the okBtn control.
       /// </summary>
       /// <param name="sender">The source of the event.</param>

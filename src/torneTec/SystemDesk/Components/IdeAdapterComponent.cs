@@ -254,6 +254,15 @@ namespace torneTec.SystemDesk.Components
         }
 
         /// <summary>
+        /// Gets the IDE project configuration stored on the element, or null when it holds none.
+        /// Every caller passes false for create, so none is created here.
+        /// </summary>
+        internal static IdeProjectConfig GetIdeProjectConfig(BaseElement element, bool create)
+        {
+            return element.IdeProjectConfigData;
+        }
+
+        /// <summary>
         /// Implementation of the ConnectProvided() method according to COMPONENT_DEVELOPER_GUIDE.html
         /// </summary>
         /// <remarks>
