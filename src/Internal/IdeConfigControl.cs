@@ -125,7 +125,9 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
 			int counter = 0;
 
 			// Pending edits of the current entry must be stored or rejected first. If validation
-			// fails, no new entry is created and the user stays on the invalid one.
+			// fails, no new entry is created and the user stays on the invalid one. New already
+			// added the entry to the list, so, as in Apply, it is overwritten in place.
+			isNewConfig = false;
 			if (!ApplyData())
 				return;
 
@@ -600,6 +602,9 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
 			}
 			else
 			{
+				// New already added the entry to the list, so, as in Apply, it is overwritten in place.
+				isNewConfig = false;
+
 				// checking the configuration data of the current IdeConfiguration before updating the configuration list
 				if (!ApplyData())
 					return;

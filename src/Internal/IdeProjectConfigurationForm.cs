@@ -175,7 +175,7 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
                DialogResultCode result = message.Submit().Display().DialogResult;
                if (result == DialogResultCode.Yes)
                {
-                  this.ideAdapter.RpPreference.OpenDialog(torneTec.SystemDesk.Components.IdeAdapter.Properties.Resources.IdeTreeNodeName);
+                  this.ideAdapter.RpPreference.OpenDialog(torneTec.SystemDesk.Components.IdeAdapter.Properties.Resources.TreeNodeName);
                }
             }
 

@@ -18,9 +18,9 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Messages
             SubModuleNumber = IdeAdapterComponent.SubModuleNumber;
             // Code 1080 belongs to this dialog alone within this component.
             MessageCode = 1080;
-            // Offers three buttons, so the caller must handle abort, retry and ignore as three
-            // separate outcomes.
-            DialogFormat = DialogFormat.AbortRetryOrIgnore;
+            // Offers Yes, No and Cancel, the three outcomes the caller reads: keep the old entry
+            // and add the renamed one, overwrite it, or abort.
+            DialogFormat = DialogFormat.YesNoOrCancel;
             AddParameter(messageText);
 
         }

@@ -114,13 +114,14 @@ namespace torneTec.SystemDesk.Components.PreferenceManager
     }
 
     /// <summary>
-    /// Lists the pages, hosts the chosen one, and calls its callbacks from its buttons.
+    /// Lists the pages, opens on the one named (on none when no page has that name), hosts the chosen one, and calls its callbacks from its buttons.
     /// </summary>
     public class PreferencesDialog : Form
     {
         private readonly ListBox pageList = new ListBox();
         private readonly Panel pagePanel = new Panel();
         private readonly Button helpButton = new Button();
+        private readonly Button applyButton = new Button();
         private readonly List<ConfigurationBaseControl> shownPages = new List<ConfigurationBaseControl>();
 
         public PreferencesDialog(IEnumerable<IPreferenceTreeNode> nodes, string treeNodeName)
@@ -137,7 +138,8 @@ namespace torneTec.SystemDesk.Components.PreferenceManager
             pageList.SelectedIndexChanged += (sender, e) => ShowPage();
             AddButton(helpButton, "&Help", 10, (sender, e) => CurrentPage.Help());
             Button okButton = AddButton(new Button(), "OK", 500, (sender, e) => OkClick());
-            AddButton(new Button(), "&Apply", 580, (sender, e) => CurrentPage.Apply());
+            AddButton(applyButton, "&Apply", 580, (sender, e) => CurrentPage.Apply());
+            helpButton.Enabled = applyButton.Enabled = false;
             Button cancelButton = AddButton(new Button(), "Cancel", 660, (sender, e) => CancelClick());
             AcceptButton = okButton;
             CancelButton = cancelButton;
@@ -145,26 +147,21 @@ namespace torneTec.SystemDesk.Components.PreferenceManager
             Controls.Add(pagePanel);
             FormClosed += (sender, e) => pagePanel.Controls.Clear();
 
-            int index = 0;
             for (int i = 0; i < pageList.Items.Count; i++)
             {
                 if (((PreferenceTreeNode)pageList.Items[i]).Name == treeNodeName)
                 {
-                    index = i;
+                    pageList.SelectedIndex = i;
                 }
-            }
-            if (pageList.Items.Count > 0)
-            {
-                pageList.SelectedIndex = index;
             }
         }
 
         /// <summary>
-        /// The page shown now.
+        /// The page shown now, or null before one is chosen.
         /// </summary>
         public ConfigurationBaseControl CurrentPage
         {
-            get { return ((PreferenceTreeNode)pageList.SelectedItem).Control; }
+            get { return pageList.SelectedItem == null ? null : ((PreferenceTreeNode)pageList.SelectedItem).Control; }
         }
 
         private Button AddButton(Button button, string text, int left, System.EventHandler click)
@@ -183,6 +180,7 @@ namespace torneTec.SystemDesk.Components.PreferenceManager
             page.Dock = DockStyle.Fill;
             pagePanel.Controls.Add(page);
             helpButton.Enabled = page.HelpButtonEnabled;
+            applyButton.Enabled = true;
             if (!shownPages.Contains(page))
             {
                 shownPages.Add(page);

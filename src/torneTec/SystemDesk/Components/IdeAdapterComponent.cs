@@ -76,7 +76,8 @@ namespace torneTec.SystemDesk.Components
                     return; 
                 }
 
-                contextObject = null;
+                // A list of exactly one element is handled as that element.
+                contextObject = objectList[0];
             }
 
 
