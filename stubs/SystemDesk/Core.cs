@@ -50,11 +50,6 @@ namespace torneTec.SystemDesk.Core
 
         public DialogResultCode DialogResult { get; private set; }
 
-        public IList<string> Parameters
-        {
-            get { return parameters; }
-        }
-
         protected MessageBoxIcon Icon { get; set; }
 
         public void AddParameter(string text)
