@@ -578,6 +578,7 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
 			// That's why any dialog creation should be postponed until another callback (e.g. Ok) that will be invoked after Initialize. E.g. Here:
 			configList = new IdeConfigurationList();
 			configList.FillConfigList();
+			selectedItem = 0;
 
 			UpdateControl();
 		}

@@ -78,6 +78,22 @@ namespace IdeAdapter.Tests
         }
 
         [Fact]
+        public void NewThenCancelShowsTheStoredListAgain()
+        {
+            using (TestHost host = new TestHost())
+            {
+                TestHost.StoreConfigurations("Ed||Others|/usr/bin/ed|");
+                OnPage(host, (dialog, page) =>
+                {
+                    TestHost.Click(page, "newButton");
+                    Press(dialog, "Cancel");
+                });
+                OnPage(host, (dialog, page) => Assert.Equal("Ed", TestHost.Find<ComboBox>(page, "ideConfigurationsComboBox").Text));
+                Assert.Equal(new[] { "Ed||Others|/usr/bin/ed|" }, TestHost.StoredConfigurations());
+            }
+        }
+
+        [Fact]
         public void RenameAsksToKeepTheOldConfigurationOrToOverwriteIt()
         {
             using (TestHost host = new TestHost())
@@ -100,7 +116,7 @@ namespace IdeAdapter.Tests
                     TestHost.Find<TextBox>(page, "customNameTextBox").Text = "Ed3";
                     Press(dialog, "&Apply");
                 });
-                Assert.Equal(new[] { "Ed||Others|" + tool + "|", "Ed3||Others|" + tool + "|" }, TestHost.StoredConfigurations());
+                Assert.Equal(new[] { "Ed3||Others|" + tool + "|", "Ed2||Others|" + tool + "|" }, TestHost.StoredConfigurations());
                 Assert.Equal(new[] { 1080, 1080 }, host.MessageCodes);
             }
         }
