@@ -164,19 +164,25 @@ namespace IdeAdapter.Tests
             button.PerformClick();
         }
 
+        /// <summary>The IDE drop-down of the context menu the host builds for the object, or null when there is none.</summary>
+        private ToolStripMenuItem IdeDropDown(object contextObject)
+        {
+            ContextMenuStrip menu = BarKeeper.BuildContextMenu(contextObject, Point.Empty);
+            return menu.Items.OfType<ToolStripMenuItem>().SingleOrDefault(item => item.Text == "IDE History...");
+        }
+
         /// <summary>The items of the IDE drop-down, as "caption:enabled", or null when there is none.</summary>
         public string[] IdeItems(object contextObject)
         {
-            ContextMenuStrip menu = BarKeeper.BuildContextMenu(contextObject, Point.Empty);
-            ToolStripMenuItem dropDown = menu.Items.OfType<ToolStripMenuItem>().SingleOrDefault(item => item.Text == "IDE History...");
+            ToolStripMenuItem dropDown = IdeDropDown(contextObject);
             return dropDown == null ? null : dropDown.DropDownItems.Cast<ToolStripItem>().Select(item => item.Text + ":" + item.Enabled).ToArray();
         }
 
         /// <summary>Clicks an item of the IDE drop-down of the element's context menu.</summary>
         public void ClickIdeItem(BaseElement element, string caption)
         {
-            ContextMenuStrip menu = BarKeeper.BuildContextMenu(element, Point.Empty);
-            ToolStripMenuItem dropDown = menu.Items.OfType<ToolStripMenuItem>().Single(item => item.Text == "IDE History...");
+            ToolStripMenuItem dropDown = IdeDropDown(element);
+            Assert.NotNull(dropDown);
             dropDown.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == caption).PerformClick();
         }
 
