@@ -15,7 +15,8 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.ExportedTypes
         List<string> GetIdeConfigurationNames();
 
         /// <summary>
-        /// Creates an IDE configuration from the given values.
+        /// Creates an IDE configuration from the given values, or returns null when the name is blank or
+        /// the executable does not exist.
         /// </summary>
         IdeConfiguration CreateIdeConfiguration(string name, string description, string category, string executable, string command);
 

@@ -79,12 +79,12 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
         }
 
         /// <summary>
-        /// Returns null only when the name is blank and the executable file exists. Otherwise a new
+        /// Returns null when the name is blank or the executable file does not exist. Otherwise a new
         /// configuration is built from the given values.
         /// </summary>
         public IdeConfiguration CreateIdeConfiguration(string name, string description, string category, string executable, string command)
         {
-            if (name.Trim() != string.Empty || ! System.IO.File.Exists(executable.Trim()))
+            if (name.Trim() != string.Empty && System.IO.File.Exists(executable.Trim()))
             {
                 return new IdeConfiguration(name, description, category, executable, command);
             }

@@ -21,7 +21,7 @@ namespace IdeAdapter.Tests
         }
 
         [Fact]
-        public void PortCreatesConfigurationsButNotForABlankNameWithAnExistingExecutable()
+        public void PortCreatesConfigurationsOnlyWithANameAndAnExistingExecutable()
         {
             using (TestHost host = new TestHost())
             {
@@ -30,6 +30,7 @@ namespace IdeAdapter.Tests
                 string tool = host.MakeTool(out output);
                 Assert.Equal("Ed", port.CreateIdeConfiguration("Ed", "Editor", "Others", tool, "-n").Name);
                 Assert.Null(port.CreateIdeConfiguration("  ", "Editor", "Others", tool, "-n"));
+                Assert.Null(port.CreateIdeConfiguration("Ed", "Editor", "Others", tool + ".missing", "-n"));
             }
         }
 
