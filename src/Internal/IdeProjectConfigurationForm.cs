@@ -293,8 +293,8 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
                // button.
                this.ideProjectErrorProvider.SetIconPadding(this.ideConfigComboBox, -35);
 
-               // show wrong IDEs in combo box, too.
-               this.ideConfigComboBox.Items.Add(this.ideProjectConfig.ImplementedToolConfiguration);
+               // show wrong IDEs in combo box, too, and keep them selected.
+               this.selectedIdeItem = this.ideConfigComboBox.Items.Add(this.ideProjectConfig.ImplementedToolConfiguration);
                this.ideConfigComboBox.Text = this.ideProjectConfig.ImplementedToolConfiguration;
             }
          }

@@ -100,7 +100,7 @@ namespace IdeAdapter.Tests
         }
 
         [Fact]
-        public void UnknownIdeIsListedAndAsksToOpenTheIdePreferences()
+        public void UnknownIdeIsListedAndKeptAndAsksToOpenTheIdePreferences()
         {
             using (TestHost host = new TestHost())
             {
@@ -110,8 +110,13 @@ namespace IdeAdapter.Tests
                 host.Answers.Enqueue(DialogResultCode.Yes);
                 TestHost.OnModal<IdeProjectConfigurationForm>(
                     () => TestHost.OnModal<PreferencesDialog>(() => host.ClickIdeItem(system, "Configure..."), dialog => Assert.Equal("IdeConfigControl", dialog.CurrentPage?.GetType().Name)),
-                    form => Assert.Equal(new object[] { "<Default ...>", "Tool", "Gone" }, TestHost.Find<ComboBox>(form, "ideConfigComboBox").Items.Cast<object>()));
+                    form =>
+                    {
+                        Assert.Equal(new object[] { "<Default ...>", "Tool", "Gone" }, TestHost.Find<ComboBox>(form, "ideConfigComboBox").Items.Cast<object>());
+                        TestHost.Click(form, "okBtn");
+                    });
                 Assert.Equal(new[] { 1020 }, host.MessageCodes);
+                Assert.Equal("Gone", system.IdeProjectConfigData.ImplementedToolConfiguration);
             }
         }
 
