@@ -530,13 +530,14 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
 			else if (isModified & !isNewConfig)
 			{
 				// On a rename, Yes keeps the old entry and adds the renamed one as a new entry. No
-				// overwrites the current entry in place. Any other answer aborts.
+				// overwrites the current entry in place. Any other answer aborts, and so do fields
+				// that fail the checks.
 				if (isNameChanged && !EqualNameOfIdeConfigs(true))
 				{
 					RawMessage message = new IdeNameChangedWarningMessage(String.Empty);
 					DialogResultCode dialogResult = message.Submit().Display().DialogResult;
 
-					if (dialogResult == DialogResultCode.Yes)
+					if (dialogResult == DialogResultCode.Yes && CheckControl(false))
 					{
 						ideConfig = new IdeConfiguration();
 						ideConfig = IdeConfigurationData;
@@ -550,6 +551,8 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
 							// when IdeConfiguration configuration data modified, the informations will not be saved automaticaly and therefore need to be handled
 							configList[configList.IndexOf(ideConfig)] = IdeConfigurationData;
 						}
+						else
+							return false;
 					}
 					else
 						return false;
@@ -559,6 +562,8 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
 					// when IdeConfiguration configuration data modified, the informations will not be saved automaticaly and therefore need to be handled
 					configList[configList.IndexOf(ideConfig)] = IdeConfigurationData;
 				}
+				else if (ideConfig != null)
+					return false;
 			}
 			// current IdeConfiguration updated
 

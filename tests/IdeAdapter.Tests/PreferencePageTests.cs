@@ -121,6 +121,36 @@ namespace IdeAdapter.Tests
             }
         }
 
+        [Fact]
+        public void NewKeepsTheUserOnAnInvalidEditOfTheCurrentConfiguration()
+        {
+            using (TestHost host = new TestHost())
+            {
+                string output;
+                string tool = host.MakeTool(out output);
+                TestHost.StoreConfigurations("Ed||Others|" + tool + "|");
+                host.Answers.Enqueue(DialogResultCode.No);
+                host.Answers.Enqueue(DialogResultCode.Yes);
+                OnPage(host, (dialog, page) =>
+                {
+                    TextBox name = TestHost.Find<TextBox>(page, "customNameTextBox");
+                    TextBox description = TestHost.Find<TextBox>(page, "descriptionTextBox");
+                    name.Text = "Ed|2";
+                    TestHost.Click(page, "newButton");
+                    TestHost.Click(page, "newButton");
+                    Assert.Equal("Ed|2", name.Text);
+                    name.Text = "Ed";
+                    description.Text = "a|b";
+                    TestHost.Click(page, "newButton");
+                    Assert.Equal("a|b", description.Text);
+                    Assert.Single(TestHost.Find<ComboBox>(page, "ideConfigurationsComboBox").Items);
+                    Press(dialog, "Cancel");
+                });
+                Assert.Equal(new[] { 1080, 1080 }, host.MessageCodes);
+                Assert.Equal(new[] { "Ed||Others|" + tool + "|" }, TestHost.StoredConfigurations());
+            }
+        }
+
         [Theory]
         [InlineData("", "-n", true, 1050, null)]
         [InlineData("A name of more than fifty characters is refused as too long", "-n", true, 1050, null)]
