@@ -189,33 +189,33 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
                 {
                     // MATLAB gets the argument appended exactly as passed; every other category
                     // gets workDir and the argument joined by a backslash and wrapped in quotes,
-                    // e.g. workDir "C:\src" and "a.m" give Command + " \"C:\src\a.m\"".
+                    // e.g. workDir "C:\src" and "a.m" give Command + " \"C:\src\a.m\"". A blank
+                    // workDir leaves the argument as it is, in quotes.
                     if (this.Category == Resources.Category_MATLAB)
                     {
                         process.StartInfo.Arguments = Command + " " + arguments;
                     }
                     else
                     {
-                        // This replaces the arguments set from Command alone, and workDir is used
-                        // even when it was blank and the working directory was skipped, which
-                        // yields a path that starts with a backslash.
-                        process.StartInfo.Arguments = Command + " \"" + workDir + "\\" + arguments + "\"";
+                        // This replaces the arguments set from Command alone.
+                        process.StartInfo.Arguments = Command + " \"" + (string.IsNullOrWhiteSpace(workDir) ? string.Empty : workDir + "\\") + arguments + "\"";
                     }
                 }
 
                 process.Start();
+                process.Dispose();
             }
             catch (Win32Exception ex)
             {
-                // File-not-found adds the hint to check the path; access denied shows the system
-                // message alone; other Win32 errors are caught and produce no message.
+                // File-not-found adds the hint to check the path; access denied and every other
+                // Win32 error show the system message alone.
                 if (ex.NativeErrorCode == ERROR_FILE_NOT_FOUND)
                 {
                     string message = ex.Message + ". " + Resources.CheckPath;
                     RawMessage msg = new IdeAdapterErrorMessage(message);
                     msg.Submit().Display();
                 }
-                else if (ex.NativeErrorCode == ERROR_ACCESS_DENIED)
+                else
                 {
                     RawMessage msg = new IdeAdapterErrorMessage(ex.Message);
                     msg.Submit().Display();
