@@ -50,10 +50,10 @@ namespace torneTec.SystemDesk.Components
             // both need the ports wired up. That is why this work happens here and not in
             // InitializeComponentsImpl.
             ideAdapterPart.FillTreeNodeList();
-            CreateContexMenuItems();
+            CreateContextMenuItems();
         }
 
-        private void CreateContexMenuItems()
+        private void CreateContextMenuItems()
         {
             IContextMenuHelper contextMenuHelper = ideAdapterPart.RpBarKeeper.ContextMenuHelper;
             // The handler is registered for both single elements and element lists, so
@@ -65,7 +65,7 @@ namespace torneTec.SystemDesk.Components
         private void ModifyContextMenuEvent(object sender, IContextMenuItems contextMenuItems, object contextObject, System.Drawing.Point point)
         {
             // Selections arrive either as a single element or as a list, matching the two handler
-            // registrations in CreateContexMenuItems.
+            // registrations in CreateContextMenuItems.
             if (contextObject is IList<IBaseElement>)
             {
                 IList<IBaseElement> objectList = (IList<IBaseElement>)contextObject;
@@ -125,12 +125,11 @@ namespace torneTec.SystemDesk.Components
                 }
 
                 // additional conditions to disable command
-                BaseElement element = (BaseElement)contextObject;
-                Vpu vpu = element as Vpu;
+                Vpu vpu = entity as Vpu;
                 // Open is disabled when the element is faulty or read-only, when it has no stored
                 // project configuration, or when it is a Vpu marked for deletion.
                 // GetIdeProjectConfig is called with false here, as in the click handlers.
-                if((element.IsFaulty) || (!element.IsWriteable) || (GetIdeProjectConfig(element, false) == null) || (vpu != null && vpu.IsMarkedForDeletion))
+                if((entity.IsFaulty) || (!entity.IsWriteable) || (GetIdeProjectConfig(entity, false) == null) || (vpu != null && vpu.IsMarkedForDeletion))
                 {
                     contextMenuOpenIde.Enabled = false;
                 }
@@ -161,10 +160,10 @@ namespace torneTec.SystemDesk.Components
                 }
 
                 // additional conditions to disable command
-                torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.AtomicSoftwareComponentValue avc = element as torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.AtomicSoftwareComponentValue;
+                torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.AtomicSoftwareComponentValue avc = entity as torneTec.SystemDesk.Entities.SoftwareSystems.SoftwareComponent.AtomicSoftwareComponentValue;
                 // Unlike Open, Configure stays enabled when no project configuration exists yet,
                 // because this command is the way to create one.
-                if ((element.IsFaulty) || (!element.IsWriteable) || ((avc != null) && (!avc.IsWriteable)) || (vpu != null && vpu.IsMarkedForDeletion))
+                if ((entity.IsFaulty) || (!entity.IsWriteable) || ((avc != null) && (!avc.IsWriteable)) || (vpu != null && vpu.IsMarkedForDeletion))
                 {
                     contextMenuConfigureIde.Enabled = false;
                 }
@@ -220,7 +219,6 @@ namespace torneTec.SystemDesk.Components
             // The list of available IDE configurations is rebuilt from the stored settings on
             // every call, so recent preference changes are picked up.
             ideList.FillConfigList();
-            IdeConfiguration configuration = new IdeConfiguration();
 
             // When no tool has been chosen, or the combo box placeholder entry is still selected,
             // the user is sent to the configuration dialog instead of launching an IDE.
@@ -235,14 +233,14 @@ namespace torneTec.SystemDesk.Components
             {
                 // The tool is looked up by its stored name. A name that no longer exists in the
                 // list returns null and leads to the dialog below.
-                configuration = ideList.GetIdeConfiguration(projectConfig.ImplementedToolConfiguration);                
+                IdeConfiguration configuration = ideList.GetIdeConfiguration(projectConfig.ImplementedToolConfiguration);
 
                 if (configuration != null)
                 {
                     // The working directory is resolved for the element before launch, so
                     // placeholders in the stored path are filled in per element.
-                    String startdir = Internal.IdeProjectConfigurationForm.GetStartDirectory(projectConfig.WorkingDirectory, entity);
-                    configuration.Execute(startdir, projectConfig.Arguments);
+                    string startDirectory = IdeProjectConfigurationForm.GetStartDirectory(projectConfig.WorkingDirectory, entity);
+                    configuration.Execute(startDirectory, projectConfig.Arguments);
                 }
                 else
                 {
