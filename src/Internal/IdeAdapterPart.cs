@@ -64,13 +64,12 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
         public List<string> GetIdeConfigurationNames()
         {
             List<string> configList = new List<string>();
-            Internal.IdeConfigurationList ideList = new Internal.IdeConfigurationList();
+            IdeConfigurationList ideList = new IdeConfigurationList();
             ideList.FillConfigList();
 
             // The array is copied into a new list, so callers can change the result without
             // affecting the configuration list.
-            var temp = ideList.GetIdeConfigurationListAsArrayOfStrings();
-            foreach(string item in temp)
+            foreach(string item in ideList.GetIdeConfigurationListAsArrayOfStrings())
             {
                 configList.Add(item);
             }

@@ -237,7 +237,7 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
         {
             // If the source type is string
-            if ((sourceType == typeof(System.String)))
+            if (sourceType == typeof(System.String))
             {
                 return true;
             }

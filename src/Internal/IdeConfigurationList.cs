@@ -19,12 +19,11 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
         internal void FillConfigList()
         {
             Settings settings = Settings.Default;
-            StringCollection col = new StringCollection();
 
             if (settings.IdeConfigList == null)
                 return;
 
-            col = settings.IdeConfigList;
+            StringCollection col = settings.IdeConfigList;
 
             if (col.Count == 0)
                 return;
@@ -66,13 +65,13 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
         /// <returns>IdeConfigurations as string[] </returns>
         internal string[] GetIdeConfigurationListAsArrayOfStrings()
         {
-            string[] str = new string[this.Count];
+            string[] names = new string[this.Count];
 
             for (int i = 0; i < this.Count; i++)
             {
-                str[i] = this[i].Name;
+                names[i] = this[i].Name;
             }
-            return str;
+            return names;
         }
 
         /// <summary>
@@ -88,17 +87,17 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
             // searching.
             if (name.Trim() != string.Empty)
             {
-                int tIndex = -1;
+                int foundIndex = -1;
                 for (int i = 0; i < this.Count; i++)
                 {
                     // Matching is exact and case-sensitive, and because the loop runs to the end,
                     // the last entry with a duplicate name wins.
                     if (name == this[i].Name)
-                        tIndex = i;
+                        foundIndex = i;
                 }
 
-                if (tIndex != -1)
-                    ideConfig = this[tIndex];
+                if (foundIndex != -1)
+                    ideConfig = this[foundIndex];
             }
 
             return ideConfig;
