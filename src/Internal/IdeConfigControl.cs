@@ -31,7 +31,7 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
 
 		// constructor
 
-		public IdeConfigControl(string controlDescription, IPreference rpPreference) : base(controlDescription) //  // The base constructor specifies the string that is shown at the tree control
+		public IdeConfigControl(string controlDescription, IPreference rpPreference) : base(controlDescription) // The base constructor specifies the string that is shown at the tree control
 		{
 			this.rpPreference = rpPreference;
 			InitializeComponent();
@@ -140,7 +140,6 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
 
 			ideConfig = new IdeConfiguration("IdeConfiguration" + counter, string.Empty, Resources.ComboBoxDefaultItem,
 				string.Empty, string.Empty);
-			counter = 0;
 			configList.Add(ideConfig);
 
 			// Items.Add returns the new index, and selecting it raises SelectedIndexChanged. That
@@ -645,7 +644,7 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
 
 		public override void Help()
 		{
-			IHelpContext helpContext = HelpManager.CreateHelpContext(98, 100, 4);
+			IHelpContext helpContext = HelpManager.CreateHelpContext(IdeAdapterComponent.MainModuleNumber, IdeAdapterComponent.SubModuleNumber, 4);
 
 			// if something goes wrong during help creation, helpContext is null
 			if (helpContext != null)
