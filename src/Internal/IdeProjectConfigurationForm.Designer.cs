@@ -301,7 +301,7 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
          this.ShowIcon = false;
          this.ShowInTaskbar = false;
          this.Text = "IDE Project Configuration";
-         this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HelpKey_Click);
+         this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HelpKey_KeyDown);
          this.toolConfigurationGroupbox.ResumeLayout(false);
          this.toolConfigurationGroupbox.PerformLayout();
          ((System.ComponentModel.ISupportInitialize)(this.ideProjectErrorProvider)).EndInit();

@@ -180,7 +180,7 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
             }
 
             // Set toolConfiguration Name
-            this.ideConfigComboBox.SelectedIndex = this.selectedIdeItem; // removing text "tComboBoxDefaultItem" if tools exist in IDE-manager
+            this.ideConfigComboBox.SelectedIndex = this.selectedIdeItem; // removing text "ComboBoxDefaultItem" if tools exist in IDE-manager
 
             // Set working directory
             this.workDirTextBox.Text = this.ideProjectConfig.WorkingDirectory;
@@ -226,8 +226,7 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
          this.ideConfigList.Clear();
          this.ideConfigList.FillConfigList();
 
-         string[] configAsArray = new string[this.ideConfigList.Count];
-         configAsArray = this.ideConfigList.GetIdeConfigurationListAsArrayOfStrings();
+         string[] configAsArray = this.ideConfigList.GetIdeConfigurationListAsArrayOfStrings();
          // The items are replaced only when the manager returns configurations. Otherwise the
          // placeholder from the designer stays as the single item.
          if (configAsArray.Length != 0)
@@ -268,8 +267,7 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
          // configurations, and the result stays false.
          if (this.ideConfigList != null && this.ideConfigList.Count != 0 && this.ideConfigList[0].Name != Resources.ComboBoxDefaultItem)
          {
-            string[] configAsArray = new string[this.ideConfigList.Count];
-            configAsArray = this.ideConfigList.GetIdeConfigurationListAsArrayOfStrings();
+            string[] configAsArray = this.ideConfigList.GetIdeConfigurationListAsArrayOfStrings();
 
             // Counting starts at 1 because index 0 of the combo box holds the default placeholder
             // item. selectedIdeItem therefore points at the matching combo entry.
@@ -797,68 +795,70 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
             // Both inputs go through Uri so that the comparison works on local file-system paths.
             // A path Uri cannot parse raises UriFormatException, and the catch below then returns
             // the input path unchanged.
-            string df = new Uri(baseDirectory).LocalPath;
+            string baseLocalPath = new Uri(baseDirectory).LocalPath;
             // A trailing separator is appended so that the last folder of the path counts as a
             // full segment and can match a base folder of the same name.
-            string f = new Uri(path + Path.DirectorySeparatorChar).LocalPath;
+            string localPath = new Uri(path + Path.DirectorySeparatorChar).LocalPath;
 
             // Both sides are lower-cased and end in exactly one separator, so the match ignores
             // case and a trailing slash.
-            string df1 = df.ToLowerInvariant().TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-            string f1 = f.ToLowerInvariant().TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string baseForCompare = baseLocalPath.ToLowerInvariant().TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            string pathForCompare = localPath.ToLowerInvariant().TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 
-            // n ends on the index of the last separator that both paths share. Example: base
-            // C:\a\b against path C:\a\c gives df1 "c:\a\b\" and f1 "c:\a\c\". The characters
-            // match up to index 4, so n = 4.
-            int n = 0;
-            for (int i = 0; i < Math.Min(f1.Length, df1.Length); i++)
+            // lastSharedSeparator ends on the index of the last separator that both paths share.
+            // Example: base C:\a\b against path C:\a\c gives baseForCompare "c:\a\b\" and
+            // pathForCompare "c:\a\c\". The characters match up to index 4, so
+            // lastSharedSeparator = 4.
+            int lastSharedSeparator = 0;
+            for (int i = 0; i < Math.Min(pathForCompare.Length, baseForCompare.Length); i++)
             {
-               if (df1[i] != f1[i])
+               if (baseForCompare[i] != pathForCompare[i])
                {
                   break;
                }
-               else if (df1[i] == Path.DirectorySeparatorChar)
+               else if (baseForCompare[i] == Path.DirectorySeparatorChar)
                {
-                  n = i;
+                  lastSharedSeparator = i;
                }
             }
 
             // Each base folder after the common prefix needs one "..". In the example,
-            // df1.Substring(5) is "b\", which splits into 2 pieces, so backtrackCount = 1.
-            int backtrackCount = df1.Substring(n + 1).Split(Path.DirectorySeparatorChar).Length - 1;
+            // baseForCompare.Substring(5) is "b\", which splits into 2 pieces, so
+            // backtrackCount = 1.
+            int backtrackCount = baseForCompare.Substring(lastSharedSeparator + 1).Split(Path.DirectorySeparatorChar).Length - 1;
 
             // fix for path relative to current directory
-            if (n >= f.Length)
+            if (lastSharedSeparator >= localPath.Length)
             {
-               n = f.Length - 1;
+               lastSharedSeparator = localPath.Length - 1;
             }
 
-            if (n < 0)
+            if (lastSharedSeparator < 0)
             {
-               n = 0;
+               lastSharedSeparator = 0;
             }
 
             // This keeps the unshared tail of the original-case path. In the example it is "c\".
-            f = f.Substring(n + 1);
+            localPath = localPath.Substring(lastSharedSeparator + 1);
 
             // A volume separator left in the tail means the two paths share no drive, so the
             // absolute path is returned as it is.
-            if (f.Contains(Path.VolumeSeparatorChar.ToString()))
+            if (localPath.Contains(Path.VolumeSeparatorChar.ToString()))
             {
                relativePath = path;
             }
             else
             {
-               string bt = string.Empty;
+               string backtrack = string.Empty;
                for (int i = 0; i < backtrackCount; i++)
                {
                   // Each "..\" is prepended. In the example this builds "..\c\", and the trim then
                   // gives "..\c".
-                  bt = ".." + Path.DirectorySeparatorChar + bt;
+                  backtrack = ".." + Path.DirectorySeparatorChar + backtrack;
                }
-               f = bt + f;
+               localPath = backtrack + localPath;
 
-               relativePath = f.TrimEnd(Path.DirectorySeparatorChar);
+               relativePath = localPath.TrimEnd(Path.DirectorySeparatorChar);
             }
          }
          catch (UriFormatException)
@@ -912,7 +912,7 @@ namespace torneTec.SystemDesk.Components.IdeAdapter.Internal
       /// </summary>
       /// <param name="sender">The source of the event.</param>
       /// <param name="e">The <see cref="KeyEventArgs"/> instance containing the event data.</param>
-      private void HelpKey_Click(object sender, KeyEventArgs e)
+      private void HelpKey_KeyDown(object sender, KeyEventArgs e)
       {
          // Handle shortcut for help dialog
          if (e.KeyCode == Keys.F1)
